@@ -24,8 +24,14 @@ public class StoryTests {
 		Assert.True(condition());
 	}
 
+	// Presses a button; the frame after it lets the box that was pressed go.
 	static void Press(int button) {
 		Program.Buttons()[button - 1].press();
+		Engine.Frame(0.1f);
+	}
+
+	static string IntroText() {
+		return UnityEngine.Object.FindObjectsOfType<IntroUI>().Single().message.text.Trim();
 	}
 
 	[Fact]
@@ -63,5 +69,80 @@ public class StoryTests {
 		display.clearChat("february");
 		Engine.Frame(0.1f);
 		Assert.Empty(Chat());
+	}
+
+	[Fact]
+	public void TheIntroLeadsIntoTheChatWithFebruary() {
+		Program.Start("IntroText1");
+		foreach (string intro in new[] { "You weren’t born.", "WAVETek’s Executive Director", "February.8324 is a Level 5 testing device." }) {
+			Engine.Frame(0.1f);
+			Assert.StartsWith(intro, IntroText());
+			Press(1);
+		}
+		RunUntil(() => Chat().Count == 1);
+		Assert.Equal("We make a great team.", ChatTexts()[0]);
+		Assert.False(DisplayManager.Instance().introContainer.activeSelf);
+		Assert.True(DisplayManager.Instance().messengerWindow.activeSelf);
+	}
+
+	[Fact]
+	public void SceneThreeMovesOnToTestConvoTwoWhichLeadsToTheSecondConvo() {
+		Program.Start("SceneThree");
+		RunUntil(() => Chat().Count == 7);
+		Assert.Equal("Thanks to you, the rest of the world will be just as perfect as February.8324.", ChatTexts()[5]);
+		Assert.Equal("Win at games dev.", ChatTexts()[6]);
+		RunUntil(() => Program.Buttons().Count > 0);
+		Press(1);
+		RunUntil(() => Program.Buttons().Count > 0);
+		Press(1);
+		RunUntil(() => ChatTexts().Contains("This is the second conversation."));
+	}
+
+	[Theory]
+	[InlineData("SceneOneActTwo", "lifechip", 0, "There are over three million lines of code.")]
+	[InlineData("SceneOneActTwo", "lifechip", 1, "We're all lifeless too.")]
+	[InlineData("SceneOneActThree", "chat", 0, "You’re a testing device. I’m a tester. We don’t have much in common.")]
+	[InlineData("SceneOneActThree", "chat", 1, "I will converse with you again in our next testing round.")]
+	public void ASavedChoicePicksALaterActsAnswer(string act, string choice, int value, string answer) {
+		Scene.Build(act);
+		StateManager.Instance().setChoice(choice, value);
+		Engine.Frame(0f);
+		RunUntil(() => Program.Buttons().Count > 0);
+		Assert.Equal(new[] { answer }, Labels());
+	}
+
+	[Fact]
+	public void TestConvoEndsOnAnIntroThatLeadsThroughTestIntroBackToTestConvo() {
+		Program.Start("TestConvo");
+		RunUntil(() => Program.Buttons().Count > 0);
+		Press(1);
+		RunUntil(() => Labels().SequenceEqual(new[] { "Okay" }));
+		Press(1);
+		RunUntil(() => UnityEngine.Object.FindObjectsOfType<IntroUI>().Length > 0);
+		Assert.Equal("test dialogue", IntroText());
+		Assert.Equal(new[] { "One", "Two" }, Labels());
+
+		Press(2);
+		Assert.Equal("intro narrative", IntroText());
+		Press(1);
+		RunUntil(() => ChatTexts().Count(t => t == "This is an example of a messages.") == 2);
+	}
+
+	[Fact]
+	public void AnIntroChoiceSavesThePressedOptionAndAnEmptyNextKeyLoadsNothing() {
+		Program.Start("SceneOneActOne");
+		DisplayManager.Instance().displayIntroMessage(new IntroMessage("Pick one.", "", new List<string> { "A", "B" }, "pick"));
+		Press(2);
+		Assert.Equal(1, StateManager.Instance().getChoice("pick"));
+		Assert.Empty(UnityEngine.Object.FindObjectsOfType<IntroUI>());
+	}
+
+	[Fact]
+	public void AnAnswerBoxShowsAtMostItsFourAnswers() {
+		Scene.Build("SceneOneActOne");
+		var answers = new List<string> { "1", "2", "3", "4", "5" };
+		GameObject box = UnityEngine.Object.Instantiate(DisplayManager.Instance().answerPrefab);
+		box.GetComponent<AnswerUI>().setAnswers("february", "", answers, new List<Message>(), answers);
+		Assert.Equal(new[] { "1", "2", "3", "4" }, Labels());
 	}
 }

@@ -19,6 +19,8 @@ public class AnswerUI : MonoBehaviour {
 		
 		if(answers == null || answers.Count == 0) {
 			Debug.Log("Nothing to ask, mocing on.");
+			ConversationManager.Instance().progressConversation(convoName);
+			Destroy (gameObject);
 			return;
 		}
 
