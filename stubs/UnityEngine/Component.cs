@@ -5,11 +5,6 @@ using System.Collections.Generic;
 namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
-
-		public T GetComponent<T>() {
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class Behaviour : Component {

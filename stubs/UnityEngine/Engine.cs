@@ -17,7 +17,7 @@ namespace UnityEngine {
 				b.started = true;
 				Call(b, "Start");
 			}
-			foreach (MonoBehaviour b in behaviours.Where(b => b != null && b.gameObject.activeInHierarchy)) {
+			foreach (MonoBehaviour b in behaviours.Where(b => b.gameObject.activeInHierarchy)) {
 				Call(b, "Update");
 			}
 			foreach (GameObject g in toDestroy.OfType<GameObject>().ToList()) {
