@@ -75,7 +75,6 @@ public class StoryTests {
 	public void TheIntroLeadsIntoTheChatWithFebruary() {
 		Program.Start("IntroText1");
 		foreach (string intro in new[] { "You weren’t born.", "WAVETek’s Executive Director", "February.8324 is a Level 5 testing device." }) {
-			Engine.Frame(0.1f);
 			Assert.StartsWith(intro, IntroText());
 			Press(1);
 		}

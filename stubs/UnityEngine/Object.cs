@@ -69,7 +69,7 @@ namespace UnityEngine {
 
 		// A reference into the copied tree becomes the copy's; a list is copied, item by item.
 		static object Remap(object value, Dictionary<Object, Object> copies) {
-			if (value is Object && copies.ContainsKey((Object)value)) return copies[(Object)value];
+			if (value is Object original && copies.TryGetValue(original, out Object copy)) return copy;
 			if (!(value is IList)) return value;
 			var list = (IList)Activator.CreateInstance(value.GetType());
 			foreach (object item in (IList)value) list.Add(Remap(item, copies));
