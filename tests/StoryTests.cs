@@ -54,17 +54,19 @@ public class StoryTests {
 	}
 
 	[Fact]
-	public void HideChatHoldsDeliveryBackShowChatShowsItClearChatEmptiesIt() {
+	public void HideChatHoldsDeliveryBackShowChatShowsItAndGoesOnClearChatEmptiesIt() {
 		Program.Start("SceneOneActOne");
 		RunUntil(() => Chat().Count == 1);
 		DisplayManager display = DisplayManager.Instance();
 
+		display.hideChat("february");
 		display.hideChat("february");
 		for (int i = 0; i < 50; i++) Engine.Frame(0.1f);
 		Assert.Empty(Chat());
 
 		display.showChat("february");
 		Assert.Equal(new[] { "We make a great team." }, ChatTexts());
+		RunUntil(() => Chat().Count == 2);
 
 		display.clearChat("february");
 		Engine.Frame(0.1f);

@@ -82,8 +82,9 @@ public class DisplayManager : MonoBehaviour {
     {
 
         checkChatDisplayExists(personName);
+        if (chatDisplays[personName].chatContainer.activeSelf)
+            chatDisplays[personName].nextDisplay += 60 * 60 * 24;
         chatDisplays[personName].chatContainer.SetActive(false);
-        chatDisplays[personName].nextDisplay += 60 * 60 * 24;
     }
     
     /// <summary>
@@ -93,6 +94,8 @@ public class DisplayManager : MonoBehaviour {
     {
         currentConversation = personName;
         checkChatDisplayExists(personName);
+        if (!chatDisplays[personName].chatContainer.activeSelf)
+            chatDisplays[personName].nextDisplay -= 60 * 60 * 24;
         chatDisplays[personName].chatContainer.gameObject.SetActive(true);
         messengerWindow.SetActive(true);
     }
