@@ -9,7 +9,6 @@ namespace UnityEngine {
 
 		public Transform transform { get; }
 		public bool activeSelf { get; private set; } = true;
-		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy {
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}

@@ -82,7 +82,7 @@ public class ChatDisplay : MonoBehaviour {
 			if(nextType == typeof(Message)) {
 				Message top = displayList[0] as Message;
 				deliverText(top.text);
-				nextDisplay = Time.time + ((Message)top).pauseForSecondsAfter;
+				nextDisplay = Time.time + top.pauseForSecondsAfter;
 				displayList.RemoveAt(0);
 				if(displayList.Count == 0) {
 					ConversationManager.Instance ().progressConversation (chatName);

@@ -48,7 +48,7 @@ public class DisplayManager : MonoBehaviour {
     public void sendResponseIntro(string response) {
         if (response == null || response == "")
             return;
-        Debug.Log("sending response " + response.ToString() + " "+ System.Type.GetType(response));
+        Debug.Log("sending response " + response + " "+ System.Type.GetType(response));
         Debug.Log("checking " + System.Type.GetType(response)+ " == "+ typeof(Conversation)+ " = " +(System.Type.GetType(response) == typeof(Conversation)));
         try
         {
@@ -96,7 +96,7 @@ public class DisplayManager : MonoBehaviour {
         checkChatDisplayExists(personName);
         if (!chatDisplays[personName].chatContainer.activeSelf)
             chatDisplays[personName].nextDisplay -= 60 * 60 * 24;
-        chatDisplays[personName].chatContainer.gameObject.SetActive(true);
+        chatDisplays[personName].chatContainer.SetActive(true);
         messengerWindow.SetActive(true);
     }
 
