@@ -8,10 +8,9 @@ public class IntroText1 : IntroText
     {
         string text = " You weren’t born. \n\n You were designed to ensure the integrity of LifeCHIP.\n\n With LifeCHIP, people can order take-away with a thought. They are be identifiable as citizens, and as credit cards.\n\n Every time they fundamentally alter the code base, everyone receives new features. You ensure these updates are safe.\n\n If it wasn’t for you, the 2.3.4 LifeChip Shopping Cart update would have killed millions.\n\n";
         string nextKey = "IntroText2";
-        string r = "You are valued.";
-        var r2 = new List<string>();
-        r2.Add(r);
+        var responses = new List<string>();
+        responses.Add("You are valued.");
 
-        return new IntroMessage(text, nextKey, r2);
+        return new IntroMessage(text, nextKey, responses);
     }
 }

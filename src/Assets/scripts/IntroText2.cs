@@ -8,10 +8,9 @@ public class IntroText2 : IntroText
     {
         string text = "WAVETek’s Executive Director promotes you to Head of Research. You are the first Synth to make it to level 12. Security has extended your proximity monitor to include the company grounds.   \n\nSynths who are Level 5 and lower, are bug testing devices for the LifeCHIPs.\n\n";
         string nextKey = "IntroText3";
-        string r = "That’s how you met February.";
-        var r2 = new List<string>();
-        r2.Add(r);
+        var responses = new List<string>();
+        responses.Add("That’s how you met February.");
 
-        return new IntroMessage(text, nextKey, r2);
+        return new IntroMessage(text, nextKey, responses);
     }
 }

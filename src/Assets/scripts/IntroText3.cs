@@ -8,10 +8,9 @@ public class IntroText3 : IntroText
     {
         string text = "February.8324 is a Level 5 testing device. Every LifeCHIP update is tested on her before it reaches anyone else.\n\nYou run her testing rounds. After one of them, a message from her arrives on your LifePAD.\n\n";
         string nextKey = "SceneOneActOne";
-        string r = "Read her message.";
-        var r2 = new List<string>();
-        r2.Add(r);
+        var responses = new List<string>();
+        responses.Add("Read her message.");
 
-        return new IntroMessage(text, nextKey, r2);
+        return new IntroMessage(text, nextKey, responses);
     }
 }

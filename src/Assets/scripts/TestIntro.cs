@@ -8,12 +8,10 @@ public class TestIntro : IntroText
     {
         string text = "intro narrative";
         string nextKey = "TestConvo";
-        string r = "Option 1";
-        string r2 = "Option 2";
-        var r3 = new List<string>();
-        r3.Add(r);
-        r3.Add(r2);
+        var responses = new List<string>();
+        responses.Add("Option 1");
+        responses.Add("Option 2");
 
-        return new IntroMessage(text, nextKey, r3);
+        return new IntroMessage(text, nextKey, responses);
     }
 }
