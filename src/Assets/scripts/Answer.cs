@@ -9,10 +9,10 @@ public class Answer
 	public List<string> answersLong;
 	public List<Message> response;
 
-	public Answer(List<string> inputAnswersShort, List<string> inputAnsersLong, List<Message> responseList)
+	public Answer(List<string> inputAnswersShort, List<string> inputAnswersLong, List<Message> responseList)
 	{
 		answersShort = inputAnswersShort;
-		answersLong = inputAnsersLong;
+		answersLong = inputAnswersLong;
 		response = responseList;
 	}
 
