@@ -42,7 +42,7 @@ public class DisplayManager : MonoBehaviour {
         GameObject container = Instantiate(introChoicePrefab);
         introContainer.SetActive(true);
         container.transform.SetParent(introContainer.transform);
-        container.GetComponent<IntroUI>().setInterUI(message);
+        container.GetComponent<IntroUI>().setIntroUI(message);
     }
 
     public void sendResponseIntro(string response) {

@@ -7,7 +7,7 @@ public class IntroUI : MonoBehaviour {
     public Text question1Text;
     public Text question2Text;
 
-    public void setInterUI(IntroMessage introMessage)
+    public void setIntroUI(IntroMessage introMessage)
     {
         cachedMessage = introMessage;
         message.text = introMessage.text;
